@@ -617,35 +617,7 @@ namespace RENRILIA.Base.ComLib.UserControls
                     }
                     else
                     {
-                        DataDynamics.ActiveReports.ActiveReport reportTemplate = new DataDynamics.ActiveReports.ActiveReport();
-                        reportTemplate.LoadLayout(templateFileName);
-                        reportTemplate.UserData = IsNeedAttachment ? "1" : "0";
-                        if(IsFillPrint)
-                        {
-                            foreach (DataDynamics.ActiveReports.Section sco in reportTemplate.Sections)
-                            {
-                                foreach (DataDynamics.ActiveReports.ARControl ctrl in sco.Controls)
-                                {
-                                    if (ctrl.GetType() == typeof(DataDynamics.ActiveReports.Picture))
-                                    {
-                                        ctrl.Visible = false;
-                                    }
-                                }
-                            }
-                        }
-                        else if (IsTelexRelease)
-                        {
-                            foreach (DataDynamics.ActiveReports.Section sco in reportTemplate.Sections)
-                            {
-                                foreach (DataDynamics.ActiveReports.ARControl ctrl in sco.Controls)
-                                {
-                                    if (RENRILIA.Base.Common.GHelper.GetDBString(ctrl.Tag) == "TelexRelease")
-                                    {
-                                        ctrl.Visible = true;
-                                    }
-                                }
-                            }
-                        }
+                        DataDynamics.ActiveReports.ActiveReport reportTemplate = LoadReport(templateFileName, IsNeedAttachment, IsFillPrint, IsTelexRelease);
 
                         if (IsPreview)
                         {
@@ -675,6 +647,44 @@ namespace RENRILIA.Base.ComLib.UserControls
                 RENRILIA.Base.Base.WCFLayer.ReportException("Operator:" + RENRILIA.Base.Base.Helper.operatorID + ex.ToString());
                 throw ex;
             }
+        }
+
+        /// <summary>
+        /// Loads the layout with the print options: fill-print leaves the Picture controls out,
+        /// telex release shows the controls tagged TelexRelease.
+        /// </summary>
+        public static DataDynamics.ActiveReports.ActiveReport LoadReport(string templateFileName, bool isNeedAttachment, bool isFillPrint, bool isTelexRelease)
+        {
+            DataDynamics.ActiveReports.ActiveReport reportTemplate = new DataDynamics.ActiveReports.ActiveReport();
+            reportTemplate.LoadLayout(templateFileName);
+            reportTemplate.UserData = isNeedAttachment ? "1" : "0";
+            if(isFillPrint)
+            {
+                foreach (DataDynamics.ActiveReports.Section sco in reportTemplate.Sections)
+                {
+                    foreach (DataDynamics.ActiveReports.ARControl ctrl in sco.Controls)
+                    {
+                        if (ctrl.GetType() == typeof(DataDynamics.ActiveReports.Picture))
+                        {
+                            ctrl.Visible = false;
+                        }
+                    }
+                }
+            }
+            else if (isTelexRelease)
+            {
+                foreach (DataDynamics.ActiveReports.Section sco in reportTemplate.Sections)
+                {
+                    foreach (DataDynamics.ActiveReports.ARControl ctrl in sco.Controls)
+                    {
+                        if (RENRILIA.Base.Common.GHelper.GetDBString(ctrl.Tag) == "TelexRelease")
+                        {
+                            ctrl.Visible = true;
+                        }
+                    }
+                }
+            }
+            return reportTemplate;
         }
 
         public void BuildSPFileData()

@@ -9,7 +9,7 @@ namespace RENRILIA.Base.ComLib.UserControls
     using Infragistics.Win;
     using Infragistics.Win.UltraWinToolbars;
 
-    using Base.Base;
+    using RENRILIA.Base.Base;
     using Common;
 
     public partial class ucUDDBScript : UserControl
@@ -157,7 +157,7 @@ namespace RENRILIA.Base.ComLib.UserControls
 
                 System.Windows.Forms.SaveFileDialog saveDialog = new SaveFileDialog();
                 saveDialog.Title = "输出EDI文件";
-                saveDialog.InitialDirectory = Path.GetPathRoot(Environment.SystemDirectory);
+                saveDialog.InitialDirectory = Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar);
                 saveDialog.OverwritePrompt = true; //文件存在提示
                 // The name is kept as typed, and choosing a filter adds no extension.
                 saveDialog.AddExtension = false; //不给文件自动添加扩展名
