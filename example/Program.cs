@@ -40,6 +40,7 @@ namespace Example
             Control dropDown = print.Controls["UDDBPrint"];
             dropDown.Visible = true;
             dropDown.SetBounds(100, 0, 80, 26);
+            dropDown.BringToFront();
 
             ucUDDBScript script = new ucUDDBScript();
             script.TemplateType = "BL";
