@@ -36,10 +36,12 @@ namespace RENRILIA.Base.ComLib.Tests
             Console.SetOut(printed);
         }
 
-        /// <summary>What went to the printer.</summary>
-        protected string Printed
+        /// <summary>The lines that went to the printer since the last call.</summary>
+        protected string[] TakePrinted()
         {
-            get { return printed.ToString(); }
+            string text = printed.ToString();
+            printed.GetStringBuilder().Clear();
+            return text.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
         }
 
         protected string TemplateFile(string name)
