@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Windows.Forms;
 using RENRILIA.Base.ComLib.UserControls;
 
 namespace RENRILIA.Base.WinMain
@@ -10,16 +9,12 @@ namespace RENRILIA.Base.WinMain
     /// Adjusts a layout for one file: the adjustment is saved as the file's own copy, which the
     /// print prefers from then on; restoring deletes that copy and shows the normal layout again.
     /// </summary>
-    public class frmTemplateTmpDesigner : Form
+    public class frmTemplateTmpDesigner : RENRILIA.Base.WinSysMng.frmTemplateDesigner
     {
-        private DataDynamics.ActiveReports.Designer designer;
-        private Infragistics.Win.Misc.UltraButton UBSave;
         private Infragistics.Win.Misc.UltraButton UBRestore;
         private Infragistics.Win.Misc.UltraButton UBPrint;
-        private Infragistics.Win.Misc.UltraButton UBCancel;
         public DataSet Ds;
         public string Dm = "";
-        public string templateFileName = "";
         public string tmpTemplateFileName = "";
         public string normalTemplateFileName = "";
         public bool isNeedAttachment = true;
@@ -33,21 +28,9 @@ namespace RENRILIA.Base.WinMain
 
         private void InitializeComponent()
         {
-            this.designer = new DataDynamics.ActiveReports.Designer();
-            this.UBSave = new Infragistics.Win.Misc.UltraButton();
             this.UBRestore = new Infragistics.Win.Misc.UltraButton();
             this.UBPrint = new Infragistics.Win.Misc.UltraButton();
-            this.UBCancel = new Infragistics.Win.Misc.UltraButton();
             this.SuspendLayout();
-            // 
-            // designer
-            // 
-            this.designer.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-                        | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
-            this.designer.Location = new System.Drawing.Point(2, 4);
-            this.designer.Name = "designer";
-            this.designer.Size = new System.Drawing.Size(596, 520);
             // 
             // UBPrint
             // 
@@ -67,44 +50,16 @@ namespace RENRILIA.Base.WinMain
             this.UBRestore.Text = "Restore";
             this.UBRestore.Click += new System.EventHandler(this.UBRestore_Click);
             // 
-            // UBSave
-            // 
-            this.UBSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.UBSave.Location = new System.Drawing.Point(440, 534);
-            this.UBSave.Name = "UBSave";
-            this.UBSave.Size = new System.Drawing.Size(68, 25);
-            this.UBSave.Text = "Save";
-            this.UBSave.Click += new System.EventHandler(this.UBSave_Click);
-            // 
-            // UBCancel
-            // 
-            this.UBCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.UBCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.UBCancel.Location = new System.Drawing.Point(520, 534);
-            this.UBCancel.Name = "UBCancel";
-            this.UBCancel.Size = new System.Drawing.Size(68, 25);
-            this.UBCancel.Text = "Quit";
-            // 
             // frmTemplateTmpDesigner
             // 
-            this.ClientSize = new System.Drawing.Size(600, 566);
-            this.Controls.Add(this.designer);
             this.Controls.Add(this.UBPrint);
             this.Controls.Add(this.UBRestore);
-            this.Controls.Add(this.UBSave);
-            this.Controls.Add(this.UBCancel);
             this.Name = "frmTemplateTmpDesigner";
             this.Text = "调整模版";
-            this.Load += new System.EventHandler(this.frmTemplateTmpDesigner_Load);
             this.ResumeLayout(false);
         }
 
-        private void frmTemplateTmpDesigner_Load(object sender, EventArgs e)
-        {
-            designer.LoadLayout(templateFileName);
-        }
-
-        private void UBSave_Click(object sender, EventArgs e)
+        protected override void UBSave_Click(object sender, EventArgs e)
         {
             designer.SaveLayout(tmpTemplateFileName);
         }

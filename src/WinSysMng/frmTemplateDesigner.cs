@@ -7,15 +7,18 @@ using RENRILIA.Base.Common;
 
 namespace RENRILIA.Base.WinSysMng
 {
-    /// <summary>Edits a template's layout file. Mode "M" opens the template whose TemplateID is id.</summary>
+    /// <summary>
+    /// Edits a layout file, templateFileName. Mode "M" opens the layout of the template whose
+    /// TemplateID is id.
+    /// </summary>
     public class frmTemplateDesigner : Form
     {
-        private DataDynamics.ActiveReports.Designer designer;
+        protected DataDynamics.ActiveReports.Designer designer;
         private Infragistics.Win.Misc.UltraButton UBSave;
         private Infragistics.Win.Misc.UltraButton UBCancel;
         public string mode = "";
         public string id = "";
-        private string templateFileName;
+        public string templateFileName = "";
 
         public frmTemplateDesigner()
         {
@@ -79,11 +82,11 @@ namespace RENRILIA.Base.WinSysMng
                         templateFileName = Path.Combine(Path.Combine(Helper.startupPath, "Templates"), GHelper.GetDBString(row["UploadFileID"]) + ".rpx");
                     }
                 }
-                designer.LoadLayout(templateFileName);
             }
+            designer.LoadLayout(templateFileName);
         }
 
-        private void UBSave_Click(object sender, EventArgs e)
+        protected virtual void UBSave_Click(object sender, EventArgs e)
         {
             designer.SaveLayout(templateFileName);
         }
