@@ -137,7 +137,11 @@ namespace DataDynamics.ActiveReports
 
         public Document Document
         {
-            set { Text = value.ToString(); }
+            set
+            {
+                Text = value.ToString();
+                Select(0, 0);
+            }
         }
     }
 
@@ -154,6 +158,7 @@ namespace DataDynamics.ActiveReports
         public void LoadLayout(string fileName)
         {
             Text = File.ReadAllText(fileName);
+            Select(0, 0);
         }
 
         public void SaveLayout(string fileName)

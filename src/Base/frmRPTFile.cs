@@ -28,7 +28,7 @@ namespace RENRILIA.Base.Base
             // 
             // frmRPTFile
             // 
-            this.ClientSize = new System.Drawing.Size(600, 700);
+            this.ClientSize = new System.Drawing.Size(600, 420);
             this.Controls.Add(this.viewer);
             this.Name = "frmRPTFile";
             this.Text = "打印预览";

@@ -35,7 +35,7 @@ namespace RENRILIA.Base.WinMain
             // UBPrint
             // 
             this.UBPrint.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.UBPrint.Location = new System.Drawing.Point(280, 534);
+            this.UBPrint.Location = new System.Drawing.Point(280, 388);
             this.UBPrint.Name = "UBPrint";
             this.UBPrint.Size = new System.Drawing.Size(68, 25);
             this.UBPrint.Text = "Print";
@@ -44,7 +44,7 @@ namespace RENRILIA.Base.WinMain
             // UBRestore
             // 
             this.UBRestore.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.UBRestore.Location = new System.Drawing.Point(360, 534);
+            this.UBRestore.Location = new System.Drawing.Point(360, 388);
             this.UBRestore.Name = "UBRestore";
             this.UBRestore.Size = new System.Drawing.Size(68, 25);
             this.UBRestore.Text = "Restore";

@@ -39,12 +39,12 @@ namespace RENRILIA.Base.WinSysMng
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.designer.Location = new System.Drawing.Point(2, 4);
             this.designer.Name = "designer";
-            this.designer.Size = new System.Drawing.Size(596, 520);
+            this.designer.Size = new System.Drawing.Size(596, 374);
             // 
             // UBSave
             // 
             this.UBSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.UBSave.Location = new System.Drawing.Point(440, 534);
+            this.UBSave.Location = new System.Drawing.Point(440, 388);
             this.UBSave.Name = "UBSave";
             this.UBSave.Size = new System.Drawing.Size(68, 25);
             this.UBSave.Text = "Save";
@@ -54,14 +54,14 @@ namespace RENRILIA.Base.WinSysMng
             // 
             this.UBCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.UBCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.UBCancel.Location = new System.Drawing.Point(520, 534);
+            this.UBCancel.Location = new System.Drawing.Point(520, 388);
             this.UBCancel.Name = "UBCancel";
             this.UBCancel.Size = new System.Drawing.Size(68, 25);
             this.UBCancel.Text = "Quit";
             // 
             // frmTemplateDesigner
             // 
-            this.ClientSize = new System.Drawing.Size(600, 566);
+            this.ClientSize = new System.Drawing.Size(600, 420);
             this.Controls.Add(this.designer);
             this.Controls.Add(this.UBSave);
             this.Controls.Add(this.UBCancel);
