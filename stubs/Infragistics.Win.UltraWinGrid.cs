@@ -139,7 +139,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public event InitializeLayoutEventHandler InitializeLayout;
 
-        /// <summary>The current row, or null when there is none.</summary>
+        /// <summary>The row the user chose, or null when there is none.</summary>
         public UltraGridRow ActiveRow
         {
             get
@@ -153,7 +153,6 @@ namespace Infragistics.Win.UltraWinGrid
         {
             AllowUserToDeleteRows = DisplayLayout.Override.AllowDelete != DefaultableBoolean.False;
             if (InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs(DisplayLayout));
-            if (DisplayLayout.Bands.Count == 0) return;
             foreach (UltraGridColumn column in DisplayLayout.Bands[0].Columns)
             {
                 DataGridViewColumn gridColumn = Columns[column.Key];
@@ -163,12 +162,13 @@ namespace Infragistics.Win.UltraWinGrid
                 if (column.Width > 0) gridColumn.Width = column.Width;
                 gridColumn.ReadOnly = column.CellActivation == Activation.Disabled;
             }
+            CurrentCell = null;
         }
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             base.OnCellFormatting(e);
-            UltraGridColumn column = DisplayLayout.Bands.Count == 0 ? null : DisplayLayout.Bands[0].Columns[Columns[e.ColumnIndex].Name];
+            UltraGridColumn column = DisplayLayout.Bands[0].Columns[Columns[e.ColumnIndex].Name];
             ValueListItem item = column == null || column.ValueList == null ? null : column.ValueList.FindByDataValue(e.Value);
             if (item != null)
             {

@@ -63,6 +63,7 @@ namespace RENRILIA.Base.ComLib.Tests
         {
             Open("BL", "");
             Assert.True(((Button)dialog.Controls["UBModefly"]).Enabled);
+            dialog.UGList.CurrentCell = dialog.UGList.Rows[0].Cells["TemplateDesc"];
 
             Answer(() => Click(dialog, "UBModefly"), designer =>
             {
