@@ -45,18 +45,13 @@ namespace RENRILIA.Base.ComLib.Tests
         {
             Action<Form> choose = dialog =>
             {
-                UltraGrid(dialog).CurrentCell = UltraGrid(dialog).Rows[row].Cells["TemplateDesc"];
+                Choose(dialog, row);
                 Click(dialog, button);
             };
             Action<Form>[] answers = new Action<Form>[more.Length + 1];
             answers[0] = choose;
             more.CopyTo(answers, 1);
             Answer(() => Click(print, "UBExportExcel"), answers);
-        }
-
-        private static Infragistics.Win.UltraWinGrid.UltraGrid UltraGrid(Form dialog)
-        {
-            return ((frmTemplateSelectEdit)dialog).UGList;
         }
 
         private static TextBox Designer(Form form)
@@ -144,7 +139,7 @@ namespace RENRILIA.Base.ComLib.Tests
             Answer(() => Click(print, "UBExportExcel"), dialog =>
             {
                 ((frmTemplateSelectEdit)dialog).UCEBLDianFang.Checked = true;
-                UltraGrid(dialog).CurrentCell = UltraGrid(dialog).Rows[0].Cells["TemplateDesc"];
+                Choose(dialog, 0);
                 Click(dialog, "UBPrint");
             });
 

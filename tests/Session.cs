@@ -57,6 +57,13 @@ namespace RENRILIA.Base.ComLib.Tests
             return control;
         }
 
+        /// <summary>Chooses a row of the template dialog's list.</summary>
+        protected static void Choose(Form dialog, int row)
+        {
+            DataGridView list = ((frmTemplateSelectEdit)dialog).UGList;
+            list.CurrentCell = list.Rows[row].Cells["TemplateDesc"];
+        }
+
         protected static void Click(Control parent, string name)
         {
             ((Button)parent.Controls[name]).PerformClick();

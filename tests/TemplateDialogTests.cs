@@ -63,7 +63,7 @@ namespace RENRILIA.Base.ComLib.Tests
         {
             Open("BL", "");
             Assert.True(((Button)dialog.Controls["UBModefly"]).Enabled);
-            dialog.UGList.CurrentCell = dialog.UGList.Rows[0].Cells["TemplateDesc"];
+            Choose(dialog, 0);
 
             Answer(() => Click(dialog, "UBModefly"), designer =>
             {
