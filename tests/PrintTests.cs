@@ -51,7 +51,7 @@ namespace RENRILIA.Base.ComLib.Tests
             Action<Form>[] answers = new Action<Form>[more.Length + 1];
             answers[0] = choose;
             more.CopyTo(answers, 1);
-            Answer(() => Click(print, "UBExportExcel"), answers);
+            Press(print, "UBExportExcel", answers);
         }
 
         private static TextBox Designer(Form form)
@@ -75,7 +75,7 @@ namespace RENRILIA.Base.ComLib.Tests
             int rowsBeforePrint = 0;
             print.BeforePrintEvent += delegate { rowsBeforePrint = print.dsFile.Tables["File"].Rows.Count; };
 
-            Click(print, "UDDBPrint");
+            Press(print, "UDDBPrint");
 
             Assert.Equal(2, rowsBeforePrint);
             Assert.Equal(new[] { "--- page 1 ---", "Logo: LOGO", "No: B1", "Cntr: C1", "Logo: LOGO", "No: B1", "Cntr: C2", "--- page 2 ---", "Rider: RIDER", "Rider: RIDER" }, TakePrinted());
@@ -86,7 +86,7 @@ namespace RENRILIA.Base.ComLib.Tests
         {
             HostPrint().EnableNeedAttachment();
 
-            Click(print, "UDDBPrint");
+            Press(print, "UDDBPrint");
 
             Assert.DoesNotContain("--- page 2 ---", TakePrinted());
         }
@@ -96,12 +96,12 @@ namespace RENRILIA.Base.ComLib.Tests
         {
             HostPrint();
             File.WriteAllText(TemplateFile("F1,BL01.rpx"), "<ActiveReportsLayout><Sections><Section><Control Type=\"Label\" Name=\"Own\" Text=\"F1\"/></Section></Sections></ActiveReportsLayout>");
-            Click(print, "UDDBPrint");
+            Press(print, "UDDBPrint");
             Assert.Equal(new[] { "--- page 1 ---", "Own: F1", "Own: F1" }, TakePrinted());
 
             print.CBTemplate.Value = "T03";
             string message = null;
-            Answer(() => Click(print, "UDDBPrint"), box => message = Message(box));
+            Press(print, "UDDBPrint", box => message = Message(box));
             Assert.Equal("指定的模版文件没有找到！", message);
             Assert.Empty(TakePrinted());
         }
@@ -136,7 +136,7 @@ namespace RENRILIA.Base.ComLib.Tests
             HostPrint().EnableNeedAttachment();
             print.isFuye = "1";
 
-            Answer(() => Click(print, "UBExportExcel"), dialog =>
+            Press(print, "UBExportExcel", dialog =>
             {
                 ((frmTemplateSelectEdit)dialog).UCEBLDianFang.Checked = true;
                 Choose(dialog, 0);
@@ -178,12 +178,14 @@ namespace RENRILIA.Base.ComLib.Tests
             ChooseInDialog(0, "UBPrint");
             Assert.Contains("Logo: ADJUSTED", TakePrinted());
 
+            string restored = null;
             ChooseInDialog(0, "UBAlter", designer =>
             {
                 Click(designer, "UBRestore");
-                Assert.Contains("LOGO", Designer(designer).Text);
+                restored = Designer(designer).Text;
                 designer.Close();
             });
+            Assert.Contains("LOGO", restored);
             Assert.False(File.Exists(TemplateFile("F1,BL01.rpx")));
         }
 
@@ -197,7 +199,7 @@ namespace RENRILIA.Base.ComLib.Tests
             Item(menu, "套打").PerformClick();
             Item(menu, "调整模版").PerformClick();
 
-            Answer(() => Click(print, "UDDBPrint"), designer =>
+            Press(print, "UDDBPrint", designer =>
             {
                 Click(designer, "UBPrint");
                 designer.Close();
@@ -252,7 +254,7 @@ namespace RENRILIA.Base.ComLib.Tests
             HostPrint().EnableNeedAttachment();
             string shown = null;
 
-            Answer(() => Click(print, "UDDBPrint"), preview =>
+            Press(print, "UDDBPrint", preview =>
             {
                 shown = preview.Controls["viewer"].Text;
                 preview.Close();

@@ -28,7 +28,7 @@ namespace RENRILIA.Base.ComLib.Tests
         private string[] Export(string target)
         {
             string offered = null, message = null;
-            Answer(() => Click(script, "UDDBScript"), save =>
+            Press(script, "UDDBScript", save =>
             {
                 ComboBox fileName = FileNameBox(save);
                 offered = fileName.Text;
@@ -86,7 +86,7 @@ namespace RENRILIA.Base.ComLib.Tests
             Show(script);
             string message = null;
 
-            Answer(() => Click(script, "UDDBScript"), box => message = Message(box));
+            Press(script, "UDDBScript", box => message = Message(box));
 
             Assert.Equal("请选择模版！", message);
         }

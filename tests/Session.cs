@@ -69,6 +69,12 @@ namespace RENRILIA.Base.ComLib.Tests
             ((Button)parent.Controls[name]).PerformClick();
         }
 
+        /// <summary>Clicks the button, answering the modal forms that open.</summary>
+        protected static void Press(Control parent, string name, params Action<Form>[] answers)
+        {
+            Answer(() => Click(parent, name), answers);
+        }
+
         /// <summary>The text of a message box.</summary>
         protected static string Message(Form box)
         {
@@ -80,12 +86,13 @@ namespace RENRILIA.Base.ComLib.Tests
         /// <summary>
         /// Runs the action while answering the modal forms that open: each answer takes the next
         /// one, from the form's own message loop. Fails when fewer forms opened than there are
-        /// answers.
+        /// answers, when an answer fails, or when a form opens that has none (it is closed).
         /// </summary>
-        protected static void Answer(Action action, params Action<Form>[] answers)
+        private static void Answer(Action action, params Action<Form>[] answers)
         {
             Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
             HashSet<Form> answered = new HashSet<Form>();
+            Exception failure = null;
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
@@ -95,11 +102,21 @@ namespace RENRILIA.Base.ComLib.Tests
                 {
                     if (form.Modal && form.Visible) top = form;
                 }
-                if (top != null && queue.Count > 0 && answered.Add(top))
+                if (top == null || !answered.Add(top)) return;
+                Action<Form> answer = queue.Count > 0 ? queue.Dequeue() : null;
+                top.BeginInvoke((MethodInvoker)delegate
                 {
-                    Action<Form> answer = queue.Dequeue();
-                    top.BeginInvoke(answer, top);
-                }
+                    try
+                    {
+                        if (answer == null) throw new InvalidOperationException("Unexpected dialog: " + top.Text);
+                        answer(top);
+                    }
+                    catch (Exception error)
+                    {
+                        failure = failure ?? error;
+                        top.Close();
+                    }
+                });
             };
             timer.Start();
             try
@@ -110,6 +127,7 @@ namespace RENRILIA.Base.ComLib.Tests
             {
                 timer.Dispose();
             }
+            if (failure != null) throw new Exception("A dialog was not answered as expected.", failure);
             Assert.Empty(queue);
         }
 

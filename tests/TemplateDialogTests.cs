@@ -52,7 +52,7 @@ namespace RENRILIA.Base.ComLib.Tests
             Open("StatReport", "");
             Assert.Equal(0, dialog.UGList.Rows.Count);
             Assert.Equal(9, dialog.UGList.Columns.Count);
-            Answer(() => Click(dialog, "UBBrouse"), box => message = Message(box));
+            Press(dialog, "UBBrouse", box => message = Message(box));
 
             Assert.Equal("请选择打印模板！", message);
             Assert.Null(dialog.parm4);
@@ -65,7 +65,7 @@ namespace RENRILIA.Base.ComLib.Tests
             Assert.True(((Button)dialog.Controls["UBModefly"]).Enabled);
             Choose(dialog, 0);
 
-            Answer(() => Click(dialog, "UBModefly"), designer =>
+            Press(dialog, "UBModefly", designer =>
             {
                 TextBox layout = (TextBox)designer.Controls["designer"];
                 layout.Text = layout.Text.Replace("LOGO", "EDITED");
