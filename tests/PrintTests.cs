@@ -147,6 +147,14 @@ namespace RENRILIA.Base.ComLib.Tests
             string[] printed = TakePrinted();
             Assert.Contains("Telex: TELEX", printed);
             Assert.Contains("--- page 2 ---", printed);
+
+            Press(print, "UBExportExcel", dialog =>
+            {
+                ((frmTemplateSelectEdit)dialog).UCEBLDianFang.Checked = false;
+                Choose(dialog, 0);
+                Click(dialog, "UBPrint");
+            });
+            Assert.DoesNotContain("Telex: TELEX", TakePrinted());
         }
 
         [Fact]

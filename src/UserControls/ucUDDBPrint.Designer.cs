@@ -468,12 +468,12 @@ namespace RENRILIA.Base.ComLib.UserControls
                 if (templateType == "BL" || templateType == "BLAir")
                 {
                     DialogResult dr;
+                    ts.UCEBLDianFang.Checked = IsTelexRelease;
                     dr = ts.ShowDialog();
                     if (dr == DialogResult.Yes)
                     {
                         CBTemplate.Value = ts.parm4;
-                        if (RENRILIA.Base.Common.GHelper.GetDBBool(ts.UCEBLDianFang.Checked))
-                            IsTelexRelease = true;
+                        IsTelexRelease = RENRILIA.Base.Common.GHelper.GetDBBool(ts.UCEBLDianFang.Checked);
                         if (isFuye!="")
                             IsNeedAttachment = true;
                         IsAdjustTemplate = false;
@@ -484,20 +484,21 @@ namespace RENRILIA.Base.ComLib.UserControls
                         CBTemplate.Value = ts.parm4;
                         IsAdjustTemplate = true;
                         IsFillPrint = false;
-                        if (RENRILIA.Base.Common.GHelper.GetDBBool(ts.UCEBLDianFang.Checked))
-                            IsTelexRelease = true;
+                        IsTelexRelease = RENRILIA.Base.Common.GHelper.GetDBBool(ts.UCEBLDianFang.Checked);
                         if (isFuye != "")
                             IsNeedAttachment = true;
                     }
                     else if (dr == DialogResult.Cancel)
+                    {
+                        ts.Dispose();
                         return;
+                    }
                     else if (dr == DialogResult.Abort)
                     {
                         CBTemplate.Value = ts.parm4;
                         IsFillPrint = true;
                         IsAdjustTemplate = false;
-                        if (RENRILIA.Base.Common.GHelper.GetDBBool(ts.UCEBLDianFang.Checked))
-                            IsTelexRelease = true;
+                        IsTelexRelease = RENRILIA.Base.Common.GHelper.GetDBBool(ts.UCEBLDianFang.Checked);
                         if (isFuye != "")
                             IsNeedAttachment = true;
                     }
@@ -519,7 +520,10 @@ namespace RENRILIA.Base.ComLib.UserControls
                         IsFillPrint = false;
                     }
                     else if (dr == DialogResult.Cancel)
+                    {
+                        ts.Dispose();
                         return;
+                    }
                     else if (dr == DialogResult.Abort)
                     {
                         CBTemplate.Value = ts.parm4;
@@ -545,7 +549,10 @@ namespace RENRILIA.Base.ComLib.UserControls
                     IsFillPrint = false;
                 }
                 else if (dr == DialogResult.Cancel)
+                {
+                    ts.Dispose();
                     return;
+                }
                 else if (dr == DialogResult.Abort)
                 {
                     CBTemplate.Value = ts.parm4;
@@ -614,6 +621,7 @@ namespace RENRILIA.Base.ComLib.UserControls
                         template.isFillPrint = IsFillPrint;
                         template.isTelexRelease = IsTelexRelease;
                         template.ShowDialog(this);
+                        template.Dispose();
                     }
                     else
                     {
