@@ -51,7 +51,7 @@ namespace RENRILIA.Base.ComLib.Tests
             Action<Form>[] answers = new Action<Form>[more.Length + 1];
             answers[0] = choose;
             more.CopyTo(answers, 1);
-            Press(print, "UBExportExcel", answers);
+            Press(print, "UBSelect", answers);
         }
 
         private static TextBox Designer(Form form)
@@ -136,7 +136,7 @@ namespace RENRILIA.Base.ComLib.Tests
             HostPrint().EnableNeedAttachment();
             print.isFuye = "1";
 
-            Press(print, "UBExportExcel", dialog =>
+            Press(print, "UBSelect", dialog =>
             {
                 ((frmTemplateSelectEdit)dialog).UCEBLDianFang.Checked = true;
                 Choose(dialog, 0);
@@ -148,7 +148,7 @@ namespace RENRILIA.Base.ComLib.Tests
             Assert.Contains("Telex: TELEX", printed);
             Assert.Contains("--- page 2 ---", printed);
 
-            Press(print, "UBExportExcel", dialog =>
+            Press(print, "UBSelect", dialog =>
             {
                 ((frmTemplateSelectEdit)dialog).UCEBLDianFang.Checked = false;
                 Choose(dialog, 0);

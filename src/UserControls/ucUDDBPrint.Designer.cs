@@ -33,7 +33,7 @@ namespace RENRILIA.Base.ComLib.UserControls
         public string jobID = "";
         public string isFuye = "";
         protected Infragistics.Win.Misc.UltraDropDownButton UDDBPrint;
-        private Infragistics.Win.Misc.UltraButton UBExportExcel;
+        private Infragistics.Win.Misc.UltraButton UBSelect;
 
         public ucUDDBPrint()
         {
@@ -95,7 +95,7 @@ namespace RENRILIA.Base.ComLib.UserControls
             this._ucUDDBPrint_Toolbars_Dock_Area_Top = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
             this._ucUDDBPrint_Toolbars_Dock_Area_Bottom = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
             this.UDDBPrint = new Infragistics.Win.Misc.UltraDropDownButton();
-            this.UBExportExcel = new Infragistics.Win.Misc.UltraButton();
+            this.UBSelect = new Infragistics.Win.Misc.UltraButton();
             ((System.ComponentModel.ISupportInitialize)(this.UTM)).BeginInit();
             this.SuspendLayout();
             // 
@@ -258,24 +258,24 @@ namespace RENRILIA.Base.ComLib.UserControls
             this.UDDBPrint.Visible = false;
             this.UDDBPrint.Click += new System.EventHandler(this.UDDBPrint_Click);
             // 
-            // UBExportExcel
+            // UBSelect
             // 
-            this.UBExportExcel.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.UBSelect.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.UBExportExcel.Location = new System.Drawing.Point(0, 0);
-            this.UBExportExcel.Name = "UBExportExcel";
-            this.UBExportExcel.Size = new System.Drawing.Size(97, 25);
-            this.UBExportExcel.TabIndex = 208;
-            this.UBExportExcel.Text = "打印";
-            this.UBExportExcel.Click += new System.EventHandler(this.UBSelect_Click);
+            this.UBSelect.Location = new System.Drawing.Point(0, 0);
+            this.UBSelect.Name = "UBSelect";
+            this.UBSelect.Size = new System.Drawing.Size(97, 25);
+            this.UBSelect.TabIndex = 208;
+            this.UBSelect.Text = "打印";
+            this.UBSelect.Click += new System.EventHandler(this.UBSelect_Click);
             // 
             // ucUDDBPrint
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.Controls.Add(this.UBExportExcel);
+            this.Controls.Add(this.UBSelect);
             this.Controls.Add(this.UDDBPrint);
             this.Controls.Add(this._frmBaseMng_Toolbars_Dock_Area_Left);
             this.Controls.Add(this._frmBaseMng_Toolbars_Dock_Area_Right);
@@ -313,7 +313,7 @@ namespace RENRILIA.Base.ComLib.UserControls
         [Browsable(true)]
         [EditorBrowsable(EditorBrowsableState.Always)]
         [Bindable(false)]
-        public override string Text { get { return UBExportExcel.Text; } set { UBExportExcel.Text = value; } }
+        public override string Text { get { return UBSelect.Text; } set { UBSelect.Text = value; } }
 
         public Infragistics.Win.UltraWinToolbars.ComboBoxTool CBTemplate
         {
