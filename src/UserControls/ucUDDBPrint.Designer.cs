@@ -350,18 +350,18 @@ namespace RENRILIA.Base.ComLib.UserControls
                     templateType = value;
                     if (RENRILIA.Base.Base.Helper.memoryDB != null)
                     {
-                        Infragistics.Win.ValueList vlt = new Infragistics.Win.ValueList();
+                        Infragistics.Win.ValueList valueList = new Infragistics.Win.ValueList();
                         System.Data.DataView dv = new System.Data.DataView();
                         dv.Table = RENRILIA.Base.Base.Helper.memoryDB.Tables["Template"];
                         dv.RowFilter = "TemplateTypeID='" + templateType + "'";
-                        string isDefault = string.Empty;
+                        string defaultTemplateID = string.Empty;
                         foreach (System.Data.DataRowView dr in dv)
                         {
-                            vlt.ValueListItems.Add(dr["TemplateID"].ToString(), dr["TemplateDesc"].ToString());
-                            if (Convert.ToBoolean(dr["IsDefault"])) isDefault = RENRILIA.Base.Base.Helper.GetDBString(dr["TemplateID"]);
+                            valueList.ValueListItems.Add(dr["TemplateID"].ToString(), dr["TemplateDesc"].ToString());
+                            if (Convert.ToBoolean(dr["IsDefault"])) defaultTemplateID = RENRILIA.Base.Base.Helper.GetDBString(dr["TemplateID"]);
                         }
-                        ((Infragistics.Win.UltraWinToolbars.ComboBoxTool)UTM.Tools["Template"]).ValueList = vlt;
-                        ((Infragistics.Win.UltraWinToolbars.ComboBoxTool)UTM.Tools["Template"]).Value = isDefault;
+                        CBTemplate.ValueList = valueList;
+                        CBTemplate.Value = defaultTemplateID;
                     }
                 }
                 catch (Exception ex)
@@ -473,7 +473,7 @@ namespace RENRILIA.Base.ComLib.UserControls
                     if (dr == DialogResult.Yes)
                     {
                         CBTemplate.Value = ts.parm4;
-                        IsTelexRelease = RENRILIA.Base.Common.GHelper.GetDBBool(ts.UCEBLDianFang.Checked);
+                        IsTelexRelease = ts.UCEBLDianFang.Checked;
                         if (isFuye!="")
                             IsNeedAttachment = true;
                         IsAdjustTemplate = false;
@@ -484,7 +484,7 @@ namespace RENRILIA.Base.ComLib.UserControls
                         CBTemplate.Value = ts.parm4;
                         IsAdjustTemplate = true;
                         IsFillPrint = false;
-                        IsTelexRelease = RENRILIA.Base.Common.GHelper.GetDBBool(ts.UCEBLDianFang.Checked);
+                        IsTelexRelease = ts.UCEBLDianFang.Checked;
                         if (isFuye != "")
                             IsNeedAttachment = true;
                     }
@@ -498,7 +498,7 @@ namespace RENRILIA.Base.ComLib.UserControls
                         CBTemplate.Value = ts.parm4;
                         IsFillPrint = true;
                         IsAdjustTemplate = false;
-                        IsTelexRelease = RENRILIA.Base.Common.GHelper.GetDBBool(ts.UCEBLDianFang.Checked);
+                        IsTelexRelease = ts.UCEBLDianFang.Checked;
                         if (isFuye != "")
                             IsNeedAttachment = true;
                     }
@@ -596,14 +596,14 @@ namespace RENRILIA.Base.ComLib.UserControls
                         RENRILIA.Base.Base.Helper.MsgError("加载打印模板失败！");
                     }
 
-                    string TemplateFileName = System.IO.Path.Combine(System.IO.Path.Combine(RENRILIA.Base.Base.Helper.startupPath, "Templates"), PrintFileName + ".rpx");
+                    string normalTemplateFileName = System.IO.Path.Combine(System.IO.Path.Combine(RENRILIA.Base.Base.Helper.startupPath, "Templates"), PrintFileName + ".rpx");
                     string tmpTemplateFileName = System.IO.Path.Combine(System.IO.Path.Combine(RENRILIA.Base.Base.Helper.startupPath, "Templates"), fileID + "," + PrintFileName + ".rpx");
-                    string templateFileName = TemplateFileName;
+                    string templateFileName = normalTemplateFileName;
                     if (System.IO.File.Exists(tmpTemplateFileName) && !string.IsNullOrEmpty(fileID))
                     {
                         templateFileName = tmpTemplateFileName;
                     }
-                    else if (!System.IO.File.Exists(TemplateFileName))
+                    else if (!System.IO.File.Exists(normalTemplateFileName))
                     {
                         RENRILIA.Base.Base.Helper.MsgInformation("指定的模版文件没有找到！");
                         return;
@@ -616,7 +616,7 @@ namespace RENRILIA.Base.ComLib.UserControls
                         template.Dm = "File";
                         template.templateFileName = templateFileName;
                         template.tmpTemplateFileName = tmpTemplateFileName;
-                        template.normalTemplateFileName = TemplateFileName;
+                        template.normalTemplateFileName = normalTemplateFileName;
                         template.isNeedAttachment = IsNeedAttachment;
                         template.isFillPrint = IsFillPrint;
                         template.isTelexRelease = IsTelexRelease;
@@ -668,9 +668,9 @@ namespace RENRILIA.Base.ComLib.UserControls
             reportTemplate.UserData = isNeedAttachment ? "1" : "0";
             if(isFillPrint)
             {
-                foreach (DataDynamics.ActiveReports.Section sco in reportTemplate.Sections)
+                foreach (DataDynamics.ActiveReports.Section section in reportTemplate.Sections)
                 {
-                    foreach (DataDynamics.ActiveReports.ARControl ctrl in sco.Controls)
+                    foreach (DataDynamics.ActiveReports.ARControl ctrl in section.Controls)
                     {
                         if (ctrl.GetType() == typeof(DataDynamics.ActiveReports.Picture))
                         {
@@ -681,9 +681,9 @@ namespace RENRILIA.Base.ComLib.UserControls
             }
             else if (isTelexRelease)
             {
-                foreach (DataDynamics.ActiveReports.Section sco in reportTemplate.Sections)
+                foreach (DataDynamics.ActiveReports.Section section in reportTemplate.Sections)
                 {
-                    foreach (DataDynamics.ActiveReports.ARControl ctrl in sco.Controls)
+                    foreach (DataDynamics.ActiveReports.ARControl ctrl in section.Controls)
                     {
                         if (RENRILIA.Base.Common.GHelper.GetDBString(ctrl.Tag) == "TelexRelease")
                         {
@@ -702,26 +702,26 @@ namespace RENRILIA.Base.ComLib.UserControls
                 System.Data.DataRow[] drs = RENRILIA.Base.Base.Helper.memoryDB.Tables["TemplateType"].Select(string.Format("{0}='{1}'", "TemplateTypeID", this.templateType));
                 if (drs.Length > 0)
                 {
-                    string solutionType = "";                    
+                    string spName = "";                    
                     string outMethodName = "";
 
-                    solutionType = RENRILIA.Base.Common.GHelper.GetDBString(drs[0]["SPName"]);
+                    spName = RENRILIA.Base.Common.GHelper.GetDBString(drs[0]["SPName"]);
                     outMethodName = RENRILIA.Base.Common.GHelper.GetDBString(drs[0]["OutMethodName"]);
 
-                    if (solutionType !="" || outMethodName != "")
+                    if (spName !="" || outMethodName != "")
                     {
-                        System.Data.DataSet dsTmp = new System.Data.DataSet();
-                        if (solutionType != "")
+                        System.Data.DataSet dsTmp;
+                        if (spName != "")
                         {
-                            dsTmp = RENRILIA.Base.Base.WCFLayer.GetDataSetBySPCondition(spWhereString, solutionType);
+                            dsTmp = RENRILIA.Base.Base.WCFLayer.GetDataSetBySPCondition(spWhereString, spName);
                         }
                         else
                         {
                             string outMethodClass = RENRILIA.Base.Common.GHelper.GetDBString(drs[0]["OutMethodClass"]);
                             string outMethodDllName = RENRILIA.Base.Common.GHelper.GetDBString(drs[0]["OutMethodDllName"]);
 
-                            System.Reflection.Assembly ss = System.Reflection.Assembly.LoadFrom(outMethodDllName);
-                            Type t = ss.GetType(outMethodClass);//这里是类的namespace及类名称
+                            System.Reflection.Assembly assembly = System.Reflection.Assembly.LoadFrom(outMethodDllName);
+                            Type t = assembly.GetType(outMethodClass);//这里是类的namespace及类名称
                             dsTmp = (System.Data.DataSet)t.InvokeMember(outMethodName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.InvokeMethod, null, null, new Object[] { spWhereString });
                         }
                         if (dsFile == null || dsFile.Tables.Count == 0)
