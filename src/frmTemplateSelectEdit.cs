@@ -326,10 +326,10 @@ namespace RENRILIA.Base.ComLib {
 
         private void InitUGList() {
             Helper.InitUltraGrid(UGList, "模板列表");
-            Infragistics.Win.ValueListsCollection valuelist = UGList.DisplayLayout.ValueLists;
-            Infragistics.Win.ValueList v1 = valuelist.Add("Branch");
+            Infragistics.Win.ValueListsCollection valueLists = UGList.DisplayLayout.ValueLists;
+            Infragistics.Win.ValueList branchList = valueLists.Add("Branch");
             foreach(DataRow dr in Helper.memoryDB.Tables["Branch"].Rows) {
-                v1.ValueListItems.Add(dr["BranchID"].ToString(), dr["BranchShort"].ToString());
+                branchList.ValueListItems.Add(dr["BranchID"].ToString(), dr["BranchShort"].ToString());
             }            
         }
 
@@ -404,7 +404,7 @@ namespace RENRILIA.Base.ComLib {
                 else {
                     // Returns no rows but still gives the table schema, so the grid binds with its
                     // columns when no filter is given.
-                    dsTemplate =WCFLayer.GetTemplateByCondition(string.Format("where 1=2"));
+                    dsTemplate =WCFLayer.GetTemplateByCondition("where 1=2");
                     this.LoadUGList();
                 }
             }

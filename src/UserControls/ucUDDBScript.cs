@@ -44,7 +44,7 @@ namespace RENRILIA.Base.ComLib.UserControls
                         // Quotes are doubled for the filter, and a null type is matched as an
                         // empty one.
                         dv.RowFilter = "TemplateScriptTypeID='" + (templateType ?? string.Empty).Replace("'", "''") + "'";
-                        string tmpValue = string.Empty;
+                        string defaultTemplateScriptID = string.Empty;
                         foreach (DataRowView dRow in dv)
                         {
                             valueList.ValueListItems.Add(dRow["TemplateScriptID"].ToString(), dRow["TemplateScriptName"].ToString());                            
@@ -52,12 +52,12 @@ namespace RENRILIA.Base.ComLib.UserControls
                             // the value stays empty and a click asks for a template.
                             if (GHelper.GetDBBool(dRow["IsDefault"]))
                             {
-                                tmpValue = Helper.GetDBString(dRow["TemplateScriptID"]);
+                                defaultTemplateScriptID = Helper.GetDBString(dRow["TemplateScriptID"]);
                             }
                         }
 
                         this.CBTemplate.ValueList = valueList;
-                        this.CBTemplate.Value = tmpValue;
+                        this.CBTemplate.Value = defaultTemplateScriptID;
                     }
                 }
                 catch (Exception err)
@@ -170,7 +170,7 @@ namespace RENRILIA.Base.ComLib.UserControls
                     string tmpkey = "^" + key + "^";
                     tmpTargetFileName = tmpTargetFileName.Replace(tmpkey, GHelper.GetDBString(ht[key]));
                 }
-                saveDialog.FileName = string.Format("{0}", tmpTargetFileName);
+                saveDialog.FileName = tmpTargetFileName;
                 if (saveDialog.ShowDialog() == DialogResult.OK)
                 {
                     // Opening the writer creates or empties the file before the text is built, so
